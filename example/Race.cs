@@ -18,6 +18,8 @@ race.SendMessage("Start");
 Input.touches = new Touch[] { new Touch { phase = TouchPhase.Moved, position = new PointF(10, 10) } };
 for (int frame = 0; frame < 50; frame++) {
 	race.SendMessage("FixedUpdate");
+	// Two GUI events a frame: layout and repaint.
+	race.SendMessage("OnGUI");
 	race.SendMessage("OnGUI");
 }
 race.SendMessage("OnCollisionEnter", new Collision { collider = new Collider { name = "userTruck" } });

@@ -41,15 +41,14 @@ public class GameScores : MonoBehaviour {
 			// the last value.
 			car.GetComponent<RGKCar_C2_MobileFreeDrive>().handbrake = 0;
 		}
-		
+		CountScore();
 	}
 
-	public void OnGUI () {
+	public void CountScore () {
 		car = GameObject.Find ("R18- Player(Clone)").gameObject;
 		RGKCar_Engine car_Engine = car.GetComponent<RGKCar_Engine>();
 		
-		// OnGUI can run several times per frame, so score counts GUI events above 5 km/h, not
-		// frames.
+		// Runs once per physics step, so score counts driving time above 5 km/h, not frames.
 		if (car_Engine != null && car_Engine.SpeedAsKM > 5)
 		{
 			score ++;
