@@ -14,7 +14,7 @@ public class GameScores : MonoBehaviour {
 	    if (!PlayerPrefs.HasKey("GameSound"))
 	        PlayerPrefs.SetInt("GameSound", 1);
 	    // Turn sound on /off
-	    AudioListener.volume = (float)PlayerPrefs.GetInt("GameSound");
+	    AudioListener.volume = PlayerPrefs.GetInt("GameSound");
 	    int playMusic = PlayerPrefs.GetInt("music", 1);
 	    if (playMusic == 0) //0 is just silence 1 play the theme
 	    {
@@ -30,7 +30,7 @@ public class GameScores : MonoBehaviour {
 			{
 				if(touch.phase == TouchPhase.Moved && brake.HitTest(touch.position)){
 					print("Brake");
-					car.GetComponent<RGKCar_C2_MobileFreeDrive>().handbrake = (float)1.49;
+					car.GetComponent<RGKCar_C2_MobileFreeDrive>().handbrake = 1.49f;
 					break;
 				}
 			}
